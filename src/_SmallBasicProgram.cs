@@ -38,7 +38,7 @@ internal sealed class _SmallBasicProgram
         {
             // A finished cycle resets fpstick to 0 in the same pass, so this test always holds and
             // the loop never ends on its own.
-            if (!global::Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((fpstick < fps)))
+            if (!global::Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(fpstick < fps))
             {
                 break;
             }
@@ -49,13 +49,13 @@ internal sealed class _SmallBasicProgram
             global::Microsoft.SmallBasic.Library.TextWindow.WriteLine("딜레이 / 갱신 대기 시간");
             global::Microsoft.SmallBasic.Library.TextWindow.WriteLine((fps + "/") + fpstick);
             // One cycle is fps ticks, here 30.
-            if (global::Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((fpstick >= fps)))
+            if (global::Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(fpstick >= fps))
             {
                 fpstick = 0;
                 deley += 1;
                 // Redraw every ddy cycles (2 × 30 = 60 ticks). It runs before miliseconds is
                 // incremented, so from 0 the display shows 0:1, 0:3, … 0:59, 1:1.
-                if (global::Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((deley >= ddy)))
+                if (global::Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(deley >= ddy))
                 {
                     deley = 0;
                     global::Microsoft.SmallBasic.Library.GraphicsWindow.Clear();
@@ -66,7 +66,7 @@ internal sealed class _SmallBasicProgram
                 }
                 miliseconds += 1;
                 // 60 cycles of 30 ticks, 1800 ticks in all, advance seconds by one.
-                if (global::Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((miliseconds >= 60)))
+                if (global::Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(miliseconds >= 60))
                 {
                     seconds += 1;
                     miliseconds = 0;
