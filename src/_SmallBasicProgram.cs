@@ -60,9 +60,9 @@ internal sealed class _SmallBasicProgram
                     deley = 0;
                     global::Microsoft.SmallBasic.Library.GraphicsWindow.Clear();
                     global::Microsoft.SmallBasic.Library.GraphicsWindow.DrawBoundText(0, 0, global::Microsoft.SmallBasic.Library.GraphicsWindow.Width, "Source by Telrelix");
-                    // The y offset of 16 matches FontSize, so this line sits just under the credit
+                    // The y offset is FontSize, so this line sits just under the credit
                     // line.
-                    global::Microsoft.SmallBasic.Library.GraphicsWindow.DrawBoundText(0, 16, global::Microsoft.SmallBasic.Library.GraphicsWindow.Width, (seconds + ":") + miliseconds);
+                    global::Microsoft.SmallBasic.Library.GraphicsWindow.DrawBoundText(0, global::Microsoft.SmallBasic.Library.GraphicsWindow.FontSize, global::Microsoft.SmallBasic.Library.GraphicsWindow.Width, (seconds + ":") + miliseconds);
                 }
                 miliseconds += 1;
                 // 60 cycles of 30 ticks, 1800 ticks in all, advance seconds by one.
